@@ -68,7 +68,7 @@ public class Program : MonoBehaviour
 		return g;
 	}
 
-	static RectTransform Level(float x) => new RectTransform { rect = new Rect { position = new Vector2(x, 0) } };
+	static RectTransform Level(float x) => new RectTransform { position = new Vector2(x, 0) };
 
 	static void SendAll(string methodName)
 	{

@@ -44,7 +44,7 @@ public class mapSelector : MonoBehaviour {
 
 	void getSelectedPos(int i){
 		Vector3 pos = Vector3.zero;
-		levelSelected =Camera.main.ScreenToWorldPoint (recSelected.rect.position);
+		levelSelected =Camera.main.ScreenToWorldPoint (recSelected.position);
 		setCursorPoint ();
 	}
 

@@ -29,7 +29,6 @@ namespace UnityEngine
 	public struct Vector3 { public float x, y, z; public static Vector3 zero => default; }
 
 	public struct Quaternion { }
-	public struct Rect { public Vector2 position; }
 	public struct LayerMask
 	{
 		public int value;
@@ -116,7 +115,7 @@ namespace UnityEngine
 		public Transform FindChild(string name) => GameObject.scene.Find(g => g.transform.parent == this && g.name == name)?.transform;
 	}
 
-	public class RectTransform : Transform { public Rect rect; }
+	public class RectTransform : Transform { }
 	public class Collider2D : Component { }
 	public class ConstantForce2D : Component { public Vector2 force; }
 
