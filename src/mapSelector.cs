@@ -19,7 +19,7 @@ public class mapSelector : MonoBehaviour {
 		// held.
 		int i = (int)Input.GetAxisRaw("Horizontal");
 		     
-		pointerSelector += i;
+		pointerSelector = Mathf.Clamp (pointerSelector + i, 0, 2);
 		
 		getRectTransform (pointerSelector);
 	}

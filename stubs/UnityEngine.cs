@@ -154,7 +154,11 @@ namespace UnityEngine
 
 	public static class Time { public static float time, deltaTime; }
 
-	public static class Mathf { public static float Cos(float f) => MathF.Cos(f); }
+	public static class Mathf
+	{
+		public static float Cos(float f) => MathF.Cos(f);
+		public static int Clamp(int value, int min, int max) => Math.Clamp(value, min, max);
+	}
 
 	public static class Debug
 	{

@@ -20,7 +20,7 @@ public class JobTests
 	[InlineData("X\nX", "line (0.50, 0.00) (1.50, 0.00) cyan\nline (0.50, 0.00) (3.50, 0.00) red\n", ")\n0.2s")]
 	[InlineData("\nSpore", "0.1s Spore (2.80, 0.00) Spore (-8.00, 0.49)", "PlayerIsDead from Spore\n0.2s Spore (-8.00, 0.46) Cursor")]
 	[InlineData("Trap\nGoal", "PlayerIsDead from Trap", "WinLevel from Goal\nwin trigger")]
-	[InlineData("\nRight\nRight\nRight", "(-4.00, 1.50)\n0.2s", "(0.00, 1.50)\n0.3s", "(4.00, 1.50)\n0.4s Spore (0.96, 0.00) Spore (-8.00, 0.34) Cursor (4.00, 1.50)")]
+	[InlineData("Left\nRight\nRight\nRight", "(-4.00, 1.50)\n0.2s", "(0.00, 1.50)\n0.3s", "(4.00, 1.50)\n0.4s Spore (0.96, 0.00) Spore (-8.00, 0.34) Cursor (4.00, 1.50)")]
 	public void Job(string frames, params string[] pieces)
 	{
 		var output = Play(frames);
