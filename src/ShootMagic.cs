@@ -31,8 +31,8 @@ public class ShootMagic : MonoBehaviour
 		if (Time.time > lastFireTime + 1/AttackRate)
 		{
 			// The projectile spawns one unit ahead, on the side the player faces.
-			ConstantForce2D magicFroce = ((GameObject)Instantiate(magic.gameObject, (Vector2)(magic.getSpawnPoint(transform) + Vector2.right * (Move.facingRight ? 1 : -1)), magic.transform.rotation)).GetComponent<ConstantForce2D>();
-			magicFroce.force = new Vector2(Move.facingRight ? 10 : -10, 0);
+			ConstantForce2D magicForce = ((GameObject)Instantiate(magic.gameObject, (Vector2)(magic.getSpawnPoint(transform) + Vector2.right * (Move.facingRight ? 1 : -1)), magic.transform.rotation)).GetComponent<ConstantForce2D>();
+			magicForce.force = new Vector2(Move.facingRight ? 10 : -10, 0);
 			lastFireTime = Time.time;
 		}
 		yield return null;
