@@ -31,7 +31,7 @@ public class ShootMagic : MonoBehaviour
 		if (Time.time > lastFireTime + 1/AttackRate)
 		{
 			// The projectile spawns one unit ahead, on the side the player faces.
-			ConstantForce2D magicForce = ((GameObject)Instantiate(magic.gameObject, (Vector2)(magic.getSpawnPoint(transform) + Vector2.right * (Move.facingRight ? 1 : -1)), magic.transform.rotation)).GetComponent<ConstantForce2D>();
+			ConstantForce2D magicForce = ((GameObject)Instantiate(magic.gameObject, magic.getSpawnPoint(transform) + Vector2.right * (Move.facingRight ? 1 : -1), magic.transform.rotation)).GetComponent<ConstantForce2D>();
 			magicForce.force = new Vector2(Move.facingRight ? 10 : -10, 0);
 			lastFireTime = Time.time;
 		}

@@ -25,7 +25,7 @@ public class Spore : MonoBehaviour {
         // Inside visionDistance it covers moveSpeed * deltaTime of the remaining gap each frame,
         // about 5% at speed 3 and 60 fps.
         if (Distance < visionDistance)
-			transform.position = (Vector2)Vector2.Lerp(transform.position, playerObject.transform.position, moveSpeed * Time.deltaTime);
+			transform.position = Vector2.Lerp(transform.position, playerObject.transform.position, moveSpeed * Time.deltaTime);
 		else
 		{
 			// (cos + 1) / 2 stays in 0..1, so Y swings between the start height and bobHeight
