@@ -43,7 +43,6 @@ public class mapSelector : MonoBehaviour {
 	}
 
 	void getSelectedPos(int i){
-		Vector3 pos = Vector3.zero;
 		levelSelected =Camera.main.ScreenToWorldPoint (recSelected.position);
 		setCursorPoint ();
 	}

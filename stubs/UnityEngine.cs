@@ -26,7 +26,7 @@ namespace UnityEngine
 		public override string ToString() => $"({x:0.00}, {y:0.00})";
 	}
 
-	public struct Vector3 { public float x, y, z; public static Vector3 zero => default; }
+	public struct Vector3 { public float x, y, z; }
 
 	public struct Quaternion { }
 	public struct LayerMask
