@@ -3,18 +3,18 @@ using System.Collections;
 
 public class SwordAtack : MonoBehaviour {
 	public float AttackRate;
-	private float lastFireTime = -1f;
+	private float lastAttackTime = -1f;
 	
 	void Update () {
 				if (Input.GetButtonDown("Trigger1")) {
-						StartCoroutine(FireMagic());
+						StartCoroutine(Attack());
 				}
 		}
 		
-		private IEnumerator FireMagic () {
+		private IEnumerator Attack () {
 				// With AttackRate 2, a new attack is accepted at most every 0.5 seconds.
-				if (Time.time > lastFireTime + 1f / AttackRate) {
-						lastFireTime = Time.time;
+				if (Time.time > lastAttackTime + 1f / AttackRate) {
+						lastAttackTime = Time.time;
 				}
 
 				yield return null;

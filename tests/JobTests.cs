@@ -33,7 +33,7 @@ public class JobTests
 	{
 		Play("\n\n\n\n\n\n\n\n\nTrigger1\n\nTrigger1");
 		var sword = GameObject.FindGameObjectWithTag("Player").GetComponent<SwordAtack>();
-		var lastFireTime = typeof(SwordAtack).GetField("lastFireTime", BindingFlags.Instance | BindingFlags.NonPublic);
-		Assert.Equal(1, (float)lastFireTime.GetValue(sword), 0.001f);
+		var lastAttackTime = typeof(SwordAtack).GetField("lastAttackTime", BindingFlags.Instance | BindingFlags.NonPublic);
+		Assert.Equal(1, (float)lastAttackTime.GetValue(sword), 0.001f);
 	}
 }
