@@ -1,4 +1,4 @@
-// The start: plays the engine for the scripts in src/, one 0.1 s frame per line of input.
+// The example host: plays the engine for the scripts in src/, one 0.1 s frame per line of input.
 using System;
 using System.IO;
 using System.Linq;
